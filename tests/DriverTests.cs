@@ -54,6 +54,96 @@ namespace ComSystem.Drivers.LS_GMCNT.Tests
 		}
 
 		[Fact]
+		public void NewGUIGivesThePageOfEachGroup()
+		{
+			DriverProperty	Driver = new DriverProperty();
+			foreach( var Group in new[]{ ( "guiportsio", typeof( PortSIOControl ) ), ( "guimachinesio", typeof( MachineSIOControl ) ),
+				( "guibitdevice", typeof( DeviceControl ) ), ( "guiworddevice", typeof( DeviceControl ) ), ( "guidsystemdevice", typeof( DeviceControl ) ) } )
+			{
+				DriverControl	Page = (DriverControl)Driver.NewGUI( 3, Group.Item1 );
+				Assert.IsType( Group.Item2, Page );
+				Assert.Equal( Group.Item1, Page.Group );
+				Assert.Same( Driver.DriverAPIs( 3 ), Page.DriverAPIs );
+			}
+			Assert.Null( Driver.NewGUI( 3, "guiunknown" ) );
+		}
+
+		[Fact]
+		public void NodePageSavesBccAndStationAndRejectsAStationAbove31()
+		{
+			DriverProperty	Driver = new DriverProperty();
+			DriverControl	Page = (DriverControl)Driver.NewGUI( 4, "guimachinesio" );
+			Page.DoDataExchange( false );
+			Get<CheckBox>( Page, "chBCC" ).Checked = true;
+			Get<NumericUpDown>( Page, "ndStation" ).Value = 5;
+			Assert.Equal( 0u, Page.DoDataExchange( true ) );
+
+			DriverControl	Again = (DriverControl)Driver.NewGUI( 4, "guimachinesio" );
+			Again.DoDataExchange( false );
+			CheckBox		BCC = Get<CheckBox>( Again, "chBCC" );
+			NumericUpDown	Station = Get<NumericUpDown>( Again, "ndStation" );
+			Assert.True( BCC.Checked );
+			Assert.Equal( 5m, Station.Value );
+
+			BCC.Checked = false;
+			Station.Controls[1].Text = "40";	// typed into the field's text box
+			Assert.Equal( 0xFFFFu, Again.DoDataExchange( true ) );
+			Assert.Equal( "5", Station.Text );
+			Assert.Equal( "1", Driver.DriverAPIs( 4 )["[node],BCC"] );
+
+			BCC.Checked = true;
+			Get<Button>( Again, "Default" ).PerformClick();
+			Assert.False( BCC.Checked );
+			Assert.Equal( 0m, Station.Value );
+		}
+
+		[Fact]
+		public void DevicePagesListTheTypesOfTheirGroup()
+		{
+			DriverProperty	Driver = new DriverProperty();
+			foreach( var Group in new[]{ ( "guibitdevice", new[]{ "%IX", "%QX", "%MX" } ), ( "guiworddevice", new[]{ "%IW", "%QW", "%MW" } ),
+				( "guidsystemdevice", new[]{ "%MW" } ) } )
+			{
+				DeviceControl	Page = (DeviceControl)Driver.NewGUI( 5, Group.Item1 );
+				Page.ControlInitialize( Group.Item1, 0, "" );
+				Assert.Equal( Group.Item2, Get<ComboBox>( Page, "ComboDeviceType" ).Items.Cast<string>() );
+				Assert.Equal( Group.Item2, new[]{ 0x80, 0x81, 0x82 }.Skip( 3 - Group.Item2.Length ).Select( Code => Page.m_Tbl[Code] ) );
+				Assert.Equal( Group.Item2.Length, Page.m_Tbl.Count );
+			}
+			DeviceControl	Other = new DeviceControl();
+			Other.ControlInitialize( "guiportsio", 0, "" );
+			Assert.Empty( Get<ComboBox>( Other, "ComboDeviceType" ).Items );
+		}
+
+		[Fact]
+		public void SummariesCarryTheSavedValuesUnderTheirTitles()
+		{
+			DriverProperty	Driver = new DriverProperty();
+			DriverControl	Node = (DriverControl)Driver.NewGUI( 6, "guimachinesio" );
+			Node.DoDataExchange( false );
+			Get<CheckBox>( Node, "chBCC" ).Checked = true;
+			Get<NumericUpDown>( Node, "ndStation" ).Value = 7;
+			Node.DoDataExchange( true );
+			DriverControl	Port = (DriverControl)Driver.NewGUI( 6, "guiportsio" );
+			Port.DoDataExchange( false );
+			Port.DoDataExchange( true );
+
+			Assert.Equal( "BCC: 1\r\nStation: 7\r\n", Driver.GetPropertySummary( 6, "[node,summary]" ) );
+			string	Sio = (string)Driver.GetPropertySummary( 6, "[sio,summary]" );
+			Assert.Contains( "Speed: 0096\r\n", Sio );
+			Assert.Contains( "Timeout: 3\r\n", Sio );
+			Assert.Null( Driver.GetPropertySummary( 6, "[port,summary]" ) );
+		}
+
+		[Fact]
+		public void NameAndMakerComeFromTheStringResource()
+		{
+			DriverProperty	Driver = new DriverProperty();
+			Assert.Equal( "LS_GMCNT", Driver.GetPropertyName( 7 ) );
+			Assert.Equal( "LS", Driver.GetPropertyMakerName( 7 ) );
+		}
+
+		[Fact]
 		public void InQuiryAnswersOneWhereThereIsAPage()
 		{
 			DriverProperty	Driver = new DriverProperty();
