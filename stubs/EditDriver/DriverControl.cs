@@ -50,7 +50,9 @@ namespace ComSystem.BaseClasses.EditDriver
 		/// </summary>
 		public void DDX_Radio( bool bSave, string strName, string strKey, string strCode )
 		{
-			RadioButton	Radio = (RadioButton)Bind( ControlGet( strName ) );
+			RadioButton	Radio = (RadioButton)ControlGet( strName );
+			// Its siblings are bound with it, since loading it unchecks them.
+			foreach( Control Sibling in Radio.Parent.Controls ) Bind( Sibling );
 			if( bSave ) { if( Radio.Checked ) DriverAPIs[strKey] = strCode; }
 			else if( DriverAPIs.Contains( strKey ) ) Radio.Checked = (string)DriverAPIs[strKey] == strCode;
 		}
