@@ -38,6 +38,7 @@ namespace ComSystem.Drivers.LS_GMCNT
 				// panel's size. For example, a 400x300 panel and a 75x23 button give a location of
 				// (325, 277).
 				CButton.Location = new Point( this.Size.Width - CButton.Size.Width, this.Size.Height - CButton.Size.Height ) ;
+				CButton.Click += new System.EventHandler( this.bnDefault_Click ) ;
 			}
 		}
 

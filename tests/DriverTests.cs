@@ -54,6 +54,22 @@ namespace ComSystem.Drivers.LS_GMCNT.Tests
 		}
 
 		[Fact]
+		public void PortPageDefaultButtonShowsTheDefaultsAgain()
+		{
+			DriverProperty	Driver = new DriverProperty();
+			foreach( string Setting in new[]{ "siotype=2", "speed=1152", "length=1", "parity=2", "stop=2", "timeout=9", "retry=4", "txwait=7" } )
+				Driver.DriverAPIs( 8 )["[sio]," + Setting.Split( '=' )[0]] = Setting.Split( '=' )[1];
+			DriverControl	Page = (DriverControl)Driver.NewGUI( 8, "guiportsio" );
+			Page.DoDataExchange( false );
+			Assert.True( Get<RadioButton>( Page, "rdRS422_2" ).Checked );
+
+			Get<Button>( Page, "bnDefault" ).PerformClick();
+			Assert.All( new[]{ "rdRS232c", "rdLength8", "rdParityNone", "rdStop1" }, Name => Assert.True( Get<RadioButton>( Page, Name ).Checked ) );
+			Assert.Equal( "9600", Get<ComboBox>( Page, "cbSpeed" ).SelectedItem );
+			Assert.Equal( new decimal[]{ 3, 2, 0 }, new[]{ "udTimeout", "udRetry", "udTxWait" }.Select( Name => Get<NumericUpDown>( Page, Name ).Value ) );
+		}
+
+		[Fact]
 		public void NewGUIGivesThePageOfEachGroup()
 		{
 			DriverProperty	Driver = new DriverProperty();
