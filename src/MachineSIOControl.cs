@@ -193,7 +193,7 @@ namespace ComSystem.Drivers.LS_GMCNT {
 				uiStation = uint.Parse(ndStation.Text);
 				// A value above 31 restores the last accepted station and returns 0xFFFF before
 				// anything is stored.
-				if (uiStation > 31 || uiStation < 0)
+				if (uiStation > 31)
 				{
 					ndStation.Text = iStation.ToString();
 					return(0xFFFF);
